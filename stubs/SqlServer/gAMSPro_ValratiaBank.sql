@@ -92,17 +92,17 @@ BEGIN
 		v_date := NULL;
 	END;
 	"Result" := '-1';
+	"AMORT_TERM" := to_char(v_date, 'YYYYMM');
 	IF v_date IS NULL THEN
 		"ErrorDesc" := format('Cannot read the execute date %s', p_EXECUTE_DATE);
 	ELSIF cardinality(v_branches) = 0 THEN
 		"ErrorDesc" := 'The branch list is empty';
-	ELSIF EXISTS (SELECT 1 FROM dbo.ASS_AMORT WHERE AMORT_TERM = to_char(v_date, 'YYYYMM') AND ASSET_TYPE = p_ASSET_TYPE AND BRANCH_IDS && v_branches) THEN
-		"ErrorDesc" := format('Term %s is already amortized for asset type %s in one of these branches', to_char(v_date, 'YYYYMM'), p_ASSET_TYPE);
+	ELSIF EXISTS (SELECT 1 FROM dbo.ASS_AMORT WHERE AMORT_TERM = "AMORT_TERM" AND ASSET_TYPE = p_ASSET_TYPE AND BRANCH_IDS && v_branches) THEN
+		"ErrorDesc" := format('Term %s is already amortized for asset type %s in one of these branches', "AMORT_TERM", p_ASSET_TYPE);
 	ELSE
 		"Result" := '0';
 		"ErrorDesc" := '';
 		"AMORT_ID" := 'AMT' || lpad(nextval('dbo.ass_amort_id')::text, 6, '0');
-		"AMORT_TERM" := to_char(v_date, 'YYYYMM');
 		"TOTAL_AMT" := (SELECT coalesce(sum(MONTH_AMT), 0) FROM dbo.ASS_MASTER WHERE ASSET_TYPE = p_ASSET_TYPE AND BRANCH_ID = ANY(v_branches));
 		"PROCESS_STATUS" := 'W';
 		"STATUS_NAME" := 'Waiting to start';
